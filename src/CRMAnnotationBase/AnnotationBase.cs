@@ -29,14 +29,14 @@ namespace CRMAnnotationBase
         //-------------------------------
         // Event implementation for GetCRMCredentials
         //-------------------------------
-        private GetCRMCredentialsEvent myGCC;
-        public event GetCRMCredentialsEvent OnGetCRMCredentials { add { myGCC += value; } remove { myGCC -= value; } }
+        private GetCRMCredentialsEvent myListeners;
+        public event GetCRMCredentialsEvent OnGetCRMCredentials { add { myListeners += value; } remove { myListeners -= value; } }
 
         protected void GetCRMCredentials(CRMAuthData aData)
         {
-            if (myGCC != null)
+            if (myListeners != null)
             {
-                myGCC(aData); // If event has listeners, invoke them to get users credentials.
+                myListeners(aData); // If event has listeners, invoke them to get users credentials.
             }
         }
 
